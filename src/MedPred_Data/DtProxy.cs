@@ -82,6 +82,16 @@ namespace MedPred_Data
         {
             return leggi("SELECT * FROM AnagPazienti WHERE IdxPaziente = @p0", IdxPaziente).Rows.Cast<DataRow>().Select(r => new DS_Anagrafica.AnagPazientiRow(r)).ToArray();
         }
+
+        public int Insert(string Cognome, string Nome, DateTime DataNasc, string CodFisc, string Telefono, string Note)
+        {
+            return esegui("INSERT INTO AnagPazienti (Cognome, Nome, DataNasc, CodFisc, Telefono, Note) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", Cognome, Nome, DataNasc, CodFisc, Telefono, Note);
+        }
+
+        public int Update(string Cognome, string Nome, DateTime DataNasc, string CodFisc, string Telefono, string Note, int IdxPaziente)
+        {
+            return esegui("UPDATE AnagPazienti SET Cognome = @p0, Nome = @p1, DataNasc = @p2, CodFisc = @p3, Telefono = @p4, Note = @p5 WHERE IdxPaziente = @p6", Cognome, Nome, DataNasc, CodFisc, Telefono, Note, IdxPaziente);
+        }
     }
 
     public class DS_Utility
@@ -90,6 +100,8 @@ namespace MedPred_Data
         {
             private readonly DataRow riga;
             public tblFilesRow(DataRow riga) { this.riga = riga; }
+            public int IdxFile { get { return Convert.ToInt32(riga["IdxFile"]); } }
+            public DateTime DataMod { get { return (DateTime)riga["DataMod"]; } }
             public string FileName { get { return (string)riga["FileName"]; } }
             public string ContentType { get { return (string)riga["ContentType"]; } }
             public byte[] Data { get { return (byte[])riga["Data"]; } }
@@ -98,6 +110,15 @@ namespace MedPred_Data
 
     public class tblFilesTableAdapter : TableAdapterBase
     {
+        /// <summary>
+        /// file del paziente, senza il contenuto (righe tipizzate: il GridView di Mono, legato due volte
+        /// nella stessa richiesta, non rilegge le colonne di un secondo DataTable)
+        /// </summary>
+        public DS_Utility.tblFilesRow[] GetData(int IdxPaziente)
+        {
+            return leggi("SELECT IdxFile, FileName, ContentType, DataMod FROM tblFiles WHERE IdxPaziente = @p0 ORDER BY IdxFile", IdxPaziente).Rows.Cast<DataRow>().Select(r => new DS_Utility.tblFilesRow(r)).ToArray();
+        }
+
         public DS_Utility.tblFilesRow[] getByKey(int IdxFile)
         {
             return leggi("SELECT * FROM tblFiles WHERE IdxFile = @p0", IdxFile).Rows.Cast<DataRow>().Select(r => new DS_Utility.tblFilesRow(r)).ToArray();
@@ -125,7 +146,7 @@ namespace MedPred_Data
             answ.Columns.Add("Sezione");
             answ.Columns.Add("Campo");
             answ.Columns.Add("Valore");
-            foreach (string sezione in new[] { "VAC", "VBMA", "VCP", "VL", "VP", "VSV", "VRF" })
+            foreach (string sezione in SezioneTableAdapter.sezioni)
             {
                 foreach (DataRow riga in leggi(string.Format("SELECT * FROM {0} WHERE IdxPaziente = @p0 AND DataVisita = @p1", sezione), IdxPaziente, DataVisita.Date).Rows)
                 {
