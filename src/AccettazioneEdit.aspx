@@ -4,7 +4,7 @@
         <EditItemTemplate>
             <label>Cognome <asp:TextBox ID="txtCognome" runat="server" Text='<%# Bind("Cognome") %>' /></label>
             <label>Nome <asp:TextBox ID="txtNome" runat="server" Text='<%# Bind("Nome") %>' /></label>
-            <label>Nato il <asp:TextBox ID="txtDataNasc" runat="server" TextMode="Date" Text='<%# Bind("DataNasc", "{0:yyyy-MM-dd}") %>' /></label>
+            <label>Nato il (aaaa-mm-gg) <asp:TextBox ID="txtDataNasc" runat="server" Text='<%# Bind("DataNasc", "{0:yyyy-MM-dd}") %>' /></label>
             <label>Codice fiscale <asp:TextBox ID="txtCodFisc" runat="server" Text='<%# Bind("CodFisc") %>' /></label>
             <label>Telefono <asp:TextBox ID="txtTelefono" runat="server" Text='<%# Bind("Telefono") %>' /></label>
             <label>Note <asp:TextBox ID="txtNote" runat="server" TextMode="MultiLine" Text='<%# Bind("Note") %>' /></label>
@@ -14,7 +14,7 @@
         <InsertItemTemplate>
             <label>Cognome <asp:TextBox ID="txtCognome" runat="server" Text='<%# Bind("Cognome") %>' /></label>
             <label>Nome <asp:TextBox ID="txtNome" runat="server" Text='<%# Bind("Nome") %>' /></label>
-            <label>Nato il <asp:TextBox ID="txtDataNasc" runat="server" TextMode="Date" Text='<%# Bind("DataNasc", "{0:yyyy-MM-dd}") %>' /></label>
+            <label>Nato il (aaaa-mm-gg) <asp:TextBox ID="txtDataNasc" runat="server" Text='<%# Bind("DataNasc", "{0:yyyy-MM-dd}") %>' /></label>
             <label>Codice fiscale <asp:TextBox ID="txtCodFisc" runat="server" Text='<%# Bind("CodFisc") %>' /></label>
             <label>Telefono <asp:TextBox ID="txtTelefono" runat="server" Text='<%# Bind("Telefono") %>' /></label>
             <label>Note <asp:TextBox ID="txtNote" runat="server" TextMode="MultiLine" Text='<%# Bind("Note") %>' /></label>

@@ -85,7 +85,7 @@ namespace MedPred.Tests
             string email = Db.NuovoUtente("MEDICO");
             Browser b = new Browser();
             b.Get("UserAdmin");
-            b.Post(new System.Collections.Generic.Dictionary<string, string> { { b.Campo("txtEmailReq"), email }, { b.Campo("btnReqNewKey"), "Richiedi" } });
+            b.Premi("btnReqNewKey", new System.Collections.Generic.Dictionary<string, string> { { "txtEmailReq", email } });
             Assert.Contains("Richiesta inoltrata", b.Text);
             Assert.IsType<DateTime>(Db.Scalar("SELECT ReqReset FROM Utenti WHERE USER_NAME = @p0", email));
             Assert.Contains(Directory.GetFiles("/tmp/medpred-mail").Select(File.ReadAllText), m => m.Contains("To: admin@medpred.local") && m.Contains(email));

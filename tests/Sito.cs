@@ -45,12 +45,25 @@ namespace MedPred.Tests
         }
 
         /// <summary>posta il form della pagina con i suoi campi nascosti e quelli dati</summary>
-        public string Post(Dictionary<string, string> campi = null, string target = "", HttpContent file = null, string nomeFile = null)
+        public string Post(Dictionary<string, string> campi = null, string target = "", string argomento = "", HttpContent file = null, string nomeFile = null)
         {
-            Dictionary<string, string> dati = Regex.Matches(Html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"").Cast<Match>()
-                .ToDictionary(m => m.Groups[1].Value, m => HttpUtility.HtmlDecode(m.Groups[2].Value));
+            // come un browser: campi nascosti e di testo, aree di testo, opzione scelta delle liste
+            Dictionary<string, string> dati = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(Html, "<input ([^>]*)>"))
+            {
+                string tipo = attributo(m.Value, "type"), nome = attributo(m.Value, "name");
+                if (nome != null && (tipo == null || tipo == "text" || tipo == "hidden")) dati[nome] = attributo(m.Value, "value") ?? "";
+            }
+            foreach (Match m in Regex.Matches(Html, "<textarea [^>]*name=\"([^\"]+)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+                dati[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value).TrimStart('\r', '\n');
+            foreach (Match m in Regex.Matches(Html, "<select [^>]*name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                Match scelta = Regex.Match(m.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+                dati[m.Groups[1].Value] = HttpUtility.HtmlDecode(scelta.Success ? scelta.Groups[1].Value : Regex.Match(m.Groups[2].Value, "value=\"([^\"]*)\"").Groups[1].Value);
+            }
             foreach (var c in campi ?? new Dictionary<string, string>()) dati[c.Key] = c.Value;
             dati["__EVENTTARGET"] = target;
+            dati["__EVENTARGUMENT"] = argomento;
             string action = HttpUtility.HtmlDecode(Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
             HttpContent corpo = new FormUrlEncodedContent(dati);
             if (file != null)
@@ -67,9 +80,9 @@ namespace MedPred.Tests
         public string Click(string testo, string riga = "")
         {
             string html = riga == "" ? Html : Regex.Match(Html, "<tr[^>]*>((?:(?!</tr>).)*" + Regex.Escape(riga) + ".*?)</tr>", RegexOptions.Singleline).Groups[1].Value;
-            Match m = Regex.Match(html, "__doPostBack\\(&#39;([^&]+)&#39;,&#39;&#39;\\)\"[^>]*>" + Regex.Escape(testo) + "<");
+            Match m = Regex.Match(html, "__doPostBack\\(&#39;([^&]+)&#39;,&#39;([^&]*)&#39;\\)\"[^>]*>" + Regex.Escape(testo) + "<");
             Assert(m.Success, "link " + testo + " non trovato");
-            return Post(null, m.Groups[1].Value);
+            return Post(null, m.Groups[1].Value, m.Groups[2].Value);
         }
 
         /// <summary>nome completo del campo il cui nome finisce con "id"</summary>
@@ -80,11 +93,36 @@ namespace MedPred.Tests
             return m.Groups[1].Value;
         }
 
+        /// <summary>posta il form premendo il pulsante il cui nome finisce con "id"</summary>
+        public string Premi(string id, Dictionary<string, string> campi = null)
+        {
+            Dictionary<string, string> tutti = (campi ?? new Dictionary<string, string>()).ToDictionary(c => Campo(c.Key), c => c.Value);
+            tutti[Campo(id)] = "x";
+            return Post(tutti);
+        }
+
+        /// <summary>un paziente nuovo, cercato e selezionato su Accettazione; restituisce il cognome</summary>
+        public string SelezionaNuovoPaziente()
+        {
+            string cognome = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Db.Scalar("INSERT INTO AnagPazienti (Cognome, Nome, DataNasc) VALUES (@p0, 'Anna', '1950-01-31')", cognome);
+            Get("Accettazione");
+            Post(new Dictionary<string, string> { { Campo("txtSearch"), cognome } }, Campo("txtSearch"));
+            Click(cognome + " Anna");
+            return cognome;
+        }
+
         /// <summary>registra il device con email e auth key, come un utente da UserAdmin?addDeviceByKey=lvabe</summary>
         public string Registra(string email, string authKey)
         {
             Get("UserAdmin?addDeviceByKey=lvabe");
-            return Post(new Dictionary<string, string> { { Campo("txtEmailAK"), email }, { Campo("txtAuthKey"), authKey }, { Campo("btnEnrollByAK"), "Registra" } });
+            return Premi("btnEnrollByAK", new Dictionary<string, string> { { "txtEmailAK", email }, { "txtAuthKey", authKey } });
+        }
+
+        private static string attributo(string tag, string nome)
+        {
+            Match m = Regex.Match(tag, " " + nome + "=\"([^\"]*)\"");
+            return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
         private string leggi(HttpResponseMessage r)
