@@ -14,7 +14,7 @@ namespace MedPred.Tests
         {
             ByteArrayContent file = new ByteArrayContent(dati);
             file.Headers.ContentType = new MediaTypeHeaderValue("application/octet-stream");
-            b.Post(new System.Collections.Generic.Dictionary<string, string> { { b.Campo("btnUpload"), "x" } }, "", "", file, b.Campo("FileUpload1") + "|" + nome);
+            b.Post(new System.Collections.Generic.Dictionary<string, string> { { b.Campo("btnUpload"), "x" } }, "", "", file, b.Campo("FileUpload1"), nome);
         }
 
         [Fact]

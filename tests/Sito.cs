@@ -45,7 +45,7 @@ namespace MedPred.Tests
         }
 
         /// <summary>posta il form della pagina con i suoi campi nascosti e quelli dati</summary>
-        public string Post(Dictionary<string, string> campi = null, string target = "", string argomento = "", HttpContent file = null, string nomeFile = null)
+        public string Post(Dictionary<string, string> campi = null, string target = "", string argomento = "", HttpContent file = null, string campoFile = null, string nomeFile = null)
         {
             // come un browser: campi nascosti e di testo, aree di testo, opzione scelta delle liste
             Dictionary<string, string> dati = new Dictionary<string, string>();
@@ -70,7 +70,7 @@ namespace MedPred.Tests
             {
                 MultipartFormDataContent multi = new MultipartFormDataContent();
                 foreach (var d in dati) multi.Add(new StringContent(d.Value), d.Key);
-                multi.Add(file, nomeFile.Split('|')[0], nomeFile.Split('|')[1]);
+                multi.Add(file, campoFile, nomeFile);
                 corpo = multi;
             }
             return leggi(http.PostAsync(new Uri(new Uri(Url), action), corpo).Result);
