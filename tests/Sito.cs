@@ -65,7 +65,8 @@ namespace MedPred.Tests
             dati["__EVENTTARGET"] = target;
             dati["__EVENTARGUMENT"] = argomento;
             string action = HttpUtility.HtmlDecode(Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
-            HttpContent corpo = new FormUrlEncodedContent(dati);
+            // FormUrlEncodedContent rifiuta valori oltre 65519 caratteri (il viewstate di una lista lunga)
+            HttpContent corpo = new StringContent(string.Join("&", dati.Select(d => HttpUtility.UrlEncode(d.Key) + "=" + HttpUtility.UrlEncode(d.Value))), System.Text.Encoding.UTF8, "application/x-www-form-urlencoded");
             if (file != null)
             {
                 MultipartFormDataContent multi = new MultipartFormDataContent();
