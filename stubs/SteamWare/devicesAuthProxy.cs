@@ -115,12 +115,9 @@ namespace SteamWare
         /// </summary>
         public bool enrollDevice(string authKey, string ipAddr, string host, string userAgent, string username)
         {
-            if (string.IsNullOrEmpty(authKey) || !checkUserEmailAK(username, authKey))
-            {
-                return false;
-            }
-            DS_Auth.UtentiRow utente = taUtenti.getByEmail(username)[0];
-            if (!utente.Attivo || taAnagDev.countByUser(username) >= utente.NumAuth)
+            DS_Auth.UtentiRow[] righe = taUtenti.getByEmail(username);
+            if (string.IsNullOrEmpty(authKey) || righe.Length == 0 || righe[0].authKey != authKey
+                || !righe[0].Attivo || taAnagDev.countByUser(username) >= righe[0].NumAuth)
             {
                 return false;
             }
