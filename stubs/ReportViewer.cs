@@ -1,8 +1,9 @@
 // Stand-in di Microsoft.Reporting.WebForms (ReportViewer, un renderer non servito da alcun registro qui):
-// rende le righe delle sue fonti dati come tabelle HTML e i parametri come attributi data-; non legge
-// il file .rdlc di ReportPath.
+// rende le righe delle sue fonti dati come tabelle HTML e i parametri come attributi data-. Come il
+// viewer vero non rende nulla senza il file .rdlc di ReportPath (dalla radice del sito), ma non lo legge.
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Web;
 using System.Web.UI;
 
@@ -45,6 +46,11 @@ namespace Microsoft.Reporting.WebForms
 
         protected override void Render(HtmlTextWriter writer)
         {
+            string percorso = Path.Combine(HttpRuntime.AppDomainAppPath, (LocalReport.ReportPath ?? "").Replace('\\', '/'));
+            if (!File.Exists(percorso))
+            {
+                throw new FileNotFoundException("definizione del report non trovata", percorso);
+            }
             writer.Write("<div class=\"report\" id=\"{0}\"", ClientID);
             foreach (ReportParameter p in LocalReport.parametri)
             {
