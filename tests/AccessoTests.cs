@@ -40,6 +40,13 @@ namespace MedPred.Tests
             Assert.EndsWith("/Accettazione", altro.Url);
             Assert.Contains("Test MEDICO", altro.Text);
             Assert.Equal("Secondo/2", Db.Scalar("SELECT Description FROM AnagDevices WHERE DeviceSecret = @p0", segreto));
+
+            // una chiave con + & = arriva intera a jumper
+            string conSegni = Db.NuovoUtente("MEDICO");
+            Db.Scalar("UPDATE Utenti SET authKey = 'K+a&b=c' WHERE USER_NAME = @p0", conSegni);
+            Browser terzo = new Browser();
+            terzo.Registra(conSegni, "K+a&b=c");
+            Assert.EndsWith("/Accettazione", terzo.Url);
         }
 
         [Theory]

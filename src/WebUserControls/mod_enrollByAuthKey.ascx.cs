@@ -29,8 +29,8 @@ namespace MedPred.WebUserControls
                     // email trovata, verifico AK...
                     if (devicesAuthProxy.stObj.checkUserEmailAK(email, authK))
                     {
-                        // The key and email go on to jumper in its query string.
-                        Response.Redirect(string.Format("jumper?UserAuthkey={0}&USER_NAME={1}", authK, email));
+                        // The key and email go on to jumper in its query string, encoded.
+                        Response.Redirect(string.Format("jumper?UserAuthkey={0}&USER_NAME={1}", HttpUtility.UrlEncode(authK), HttpUtility.UrlEncode(email)));
                     }
                     else
                     {
