@@ -38,6 +38,12 @@ namespace MedPred.Tests
             carica(b, "primo-v2.bin", nuovo);
             Assert.DoesNotContain("primo.bin", b.Text);
 
+            // caricamento senza file scelto: niente riga nuova, come manda il browser (filename vuoto)
+            object prima = Db.Scalar("SELECT COUNT(*) FROM tblFiles");
+            b.Premi("btnAdd");
+            carica(b, "\"\"", new byte[0]);
+            Assert.Equal(prima, Db.Scalar("SELECT COUNT(*) FROM tblFiles"));
+
             b.Click("primo-v2.bin");
             Assert.Equal(nuovo, b.Bytes);
             b.Get("Attivita");

@@ -40,6 +40,8 @@ namespace MedPred.WebUserControls
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         protected void Upload(object sender, EventArgs e) {
+            // nessun file scelto: niente da caricare
+            if (!FileUpload1.HasFile) return;
             // Read the file and convert it to Byte Array
             string fileName = Path.GetFileName(FileUpload1.PostedFile.FileName);
             string contentType = FileUpload1.PostedFile.ContentType;
@@ -89,7 +91,7 @@ namespace MedPred.WebUserControls
             Response.Charset = "";
             Response.Cache.SetCacheability(HttpCacheability.NoCache);
             Response.ContentType = contentType;
-            Response.AppendHeader("Content-Disposition", "attachment; filename=" + fileName);
+            Response.AppendHeader("Content-Disposition", string.Format("attachment; filename=\"{0}\"; filename*=UTF-8''{1}", fileName, Uri.EscapeDataString(fileName)));
             Response.BinaryWrite(bytes);
             Response.Flush();
             Response.End();
