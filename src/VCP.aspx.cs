@@ -44,7 +44,8 @@ namespace MedPred
         /// </summary>
         protected void ods_Deleted(object sender, ObjectDataSourceStatusEventArgs e)
         {
-            Response.Redirect("Visite");
+            if (e.Exception == null)
+                Response.Redirect("Visite");
         }
 
         public FormViewMode prevMode { get; set; }
