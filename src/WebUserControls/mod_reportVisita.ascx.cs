@@ -31,7 +31,7 @@ namespace MedPred.WebUserControls
             ReportDataSource reportDataSource;
 
             try {
-                dataVisita = Convert.ToDateTime(Request.QueryString["DataVisita"]);
+                dataVisita = DateTime.Parse(Request.QueryString["DataVisita"]);
             } catch {
             }
 
