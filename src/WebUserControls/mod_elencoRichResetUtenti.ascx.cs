@@ -50,7 +50,7 @@ namespace MedPred.WebUserControls
             // operazione da effettuare...
             if (username != "")
             {
-                string temp;
+                string authKey;
                 switch (lastCmd)
                 {
                     // "+1" and "-1" pass a delta of 1 or -1 to UpdateNumAuth for this user.
@@ -77,17 +77,17 @@ namespace MedPred.WebUserControls
                     // USER_NAME is used as the email for the lookup. Mail is sent only when the
                     // lookup succeeds and yields a non-empty key.
                     case "SendMail":
-                        temp = "";
+                        authKey = "";
                         try
                         {
-                            temp = SteamWare.devicesAuthProxy.stObj.taUtenti.getByEmail(username)[0].authKey;
+                            authKey = SteamWare.devicesAuthProxy.stObj.taUtenti.getByEmail(username)[0].authKey;
                         }
                         catch (Exception)
                         { }
                         // se trovata invia
-                        if (username != "" && temp != "")
+                        if (username != "" && authKey != "")
                         {
-                            SteamWare.devicesAuthProxy.stObj.sendEmailAuthKey(username, temp);
+                            SteamWare.devicesAuthProxy.stObj.sendEmailAuthKey(username, authKey);
                         }
                         break;
                     default:

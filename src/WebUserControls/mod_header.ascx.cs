@@ -105,10 +105,10 @@ namespace MedPred.WebUserControls
         private bool checkPageIsAuth()
         {
             bool answ = false;
-            bool isPageIndexable = (SteamWare.memLayer.ML.confReadString("PageNoIndex").IndexOf(titolo) >= 0);
+            bool isPageNoIndex = (SteamWare.memLayer.ML.confReadString("PageNoIndex").IndexOf(titolo) >= 0);
             bool isPageAuth = SteamWare.devicesAuthProxy.stObj.isPageEnabled(titolo); //abilitazione sul generatore di userRights
             // check diretto e canocio tra v/m
-            if (isPageIndexable)
+            if (isPageNoIndex)
                 answ = true;
             else
                 answ = isPageAuth;
