@@ -37,8 +37,7 @@ namespace MedPred.WebUserControls
 
             localReport.ReportPath = ".\\Reports\\ReportVisita.rdlc";
 
-            System.Data.DataTable dataTable = new System.Data.DataTable();
-            dataTable = MedPred_Data.DtProxy.man.taRepVis.GetData(SteamWare.memLayer.ML.IntSessionObj("IdxPaziente"), dataVisita);
+            DataTable dataTable = MedPred_Data.DtProxy.man.taRepVis.GetData(SteamWare.memLayer.ML.IntSessionObj("IdxPaziente"), dataVisita);
 
             localReport.DataSources.Clear();
             reportDataSource = new ReportDataSource("dsValue", dataTable);
