@@ -21,7 +21,7 @@ namespace MedPred.WebUserControls
         protected System.Web.UI.WebControls.ObjectDataSource odsFile;
         #endregion
 
-        #region routiens private
+        #region routines private
 
         protected void Page_Load(object sender, EventArgs e) {
             if (!IsPostBack) {
@@ -30,7 +30,7 @@ namespace MedPred.WebUserControls
 
                 grView.DataBind();
             }
-            // visibilit in base a ruolo
+            // visibilità in base a ruolo
             divNewEdit.Visible = isWriteEnabled;
         }
 
@@ -111,9 +111,9 @@ namespace MedPred.WebUserControls
             btnUpload.Text = "Carica Nuovo";
         }
         /// <summary>
-        /// fissa visibilit innesco aggiunta file e visibilit acquisizione
+        /// fissa visibilità innesco aggiunta file e visibilità acquisizione
         /// </summary>
-        /// <param name="showAdd">monta pannelllo aggiunta file?</param>
+        /// <param name="showAdd">monta pannello aggiunta file?</param>
         private void fisVisFU(bool showAdd) {
             divFileUpl.Visible = showAdd;
             btnAdd.Visible = !showAdd;
