@@ -148,7 +148,7 @@ namespace MedPred_Data
             answ.Columns.Add("Valore");
             foreach (string sezione in SezioneTableAdapter.sezioni)
             {
-                foreach (DataRow riga in leggi(string.Format("SELECT * FROM {0} WHERE IdxPaziente = @p0 AND DataVisita = @p1", sezione), IdxPaziente, DataVisita.Date).Rows)
+                foreach (DataRow riga in SezioneTableAdapter.leggiVisita(sezione, IdxPaziente, DataVisita).Rows)
                 {
                     foreach (DataColumn col in riga.Table.Columns.Cast<DataColumn>().Skip(2))
                     {

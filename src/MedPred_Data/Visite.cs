@@ -20,7 +20,15 @@ namespace MedPred_Data
 
         public DataTable GetData(int IdxPaziente, DateTime DataVisita)
         {
-            return leggi(string.Format("SELECT * FROM {0} WHERE IdxPaziente = @p0 AND DataVisita = @p1", tabella), IdxPaziente, DataVisita.Date);
+            return leggiVisita(tabella, IdxPaziente, DataVisita);
+        }
+
+        /// <summary>
+        /// la riga di una sezione per paziente e data di visita
+        /// </summary>
+        internal static DataTable leggiVisita(string sezione, int IdxPaziente, DateTime DataVisita)
+        {
+            return leggi(string.Format("SELECT * FROM {0} WHERE IdxPaziente = @p0 AND DataVisita = @p1", sezione), IdxPaziente, DataVisita.Date);
         }
 
         public int Delete(int IdxPaziente, DateTime DataVisita)
