@@ -66,7 +66,7 @@ http {
 CONF
 nginx -c "$RUN/nginx.conf"
 for i in $(seq 120); do
-    if curl -s -o /dev/null "http://127.0.0.1:$PORT/UserAdmin"; then echo "MedPred: http://127.0.0.1:$PORT/"; exit 0; fi
+    if curl -sf -o /dev/null "http://127.0.0.1:$PORT/UserAdmin"; then echo "MedPred: http://127.0.0.1:$PORT/"; exit 0; fi
     sleep 1
 done
 echo "il sito non risponde: vedi $RUN/fastcgi.log" >&2
