@@ -107,10 +107,16 @@ namespace MedPred.Tests
         {
             string cognome = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
             Db.Scalar("INSERT INTO AnagPazienti (Cognome, Nome, DataNasc) VALUES (@p0, 'Anna', '1950-01-31')", cognome);
+            SelezionaPaziente(cognome);
+            return cognome;
+        }
+
+        /// <summary>cerca il paziente "cognome Anna" su Accettazione e lo seleziona</summary>
+        public void SelezionaPaziente(string cognome)
+        {
             Get("Accettazione");
             Post(new Dictionary<string, string> { { Campo("txtSearch"), cognome } }, Campo("txtSearch"));
             Click(cognome + " Anna");
-            return cognome;
         }
 
         /// <summary>registra il device con email e auth key, come un utente da UserAdmin?addDeviceByKey=lvabe</summary>

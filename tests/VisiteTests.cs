@@ -86,9 +86,7 @@ namespace MedPred.Tests
             Assert.Contains("data-PrintPage=\"1\"", b.Html);
 
             Browser medicoRef = Db.Loggato("MEDICOREF");
-            medicoRef.Get("Accettazione");
-            medicoRef.Post(new Dictionary<string, string> { { medicoRef.Campo("txtSearch"), cognome } }, medicoRef.Campo("txtSearch"));
-            medicoRef.Click(cognome + " Anna");
+            medicoRef.SelezionaPaziente(cognome);
             medicoRef.Get("VRF?cmd=sel&DataVisita=2024-05-06");
             Assert.Contains("VAC Ipertens Si", medicoRef.Text);
             Assert.Contains("data-PrintPage=\"0\"", medicoRef.Html);
